@@ -30,11 +30,18 @@ namespace SharedContent
 		/// </summary>
 		public static Level FromFile(String filename, ContentManager cm)
 		{
-			FileStream s = File.Open(filename + ".xml", FileMode.Open);
+			FileStream s = File.Open(filename + ".xml", FileMode.Open, FileAccess.Read);
 			XmlSerializer xs = new XmlSerializer(typeof(Level));
 			XmlReader r = XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-			Level a = (Level)xs.Deserialize(r);
-			s.Close();
+			Level a;
+			try
+			{
+				a = (Level)xs.Deserialize(r);
+			}
+			finally
+			{
+				s.Close();
+			}
 			
 			foreach(Layer l in a.layers)
 			{

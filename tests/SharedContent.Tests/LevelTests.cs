@@ -81,4 +81,20 @@ public class LevelTests
 	{
 		Assert.Throws<InvalidOperationException>(() => load("<!DOCTYPE Level><Level name='x'/>"));
 	}
+
+	[Fact]
+	public void fromFileClosesFileWhenXmlIsBad()
+	{
+		string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		File.WriteAllText(name + ".xml", "<Level><layers>");
+		try
+		{
+			Assert.Throws<InvalidOperationException>(() => Level.FromFile(name, new ContentManager(new GameServiceContainer())));
+			File.Open(name + ".xml", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+		}
+		finally
+		{
+			File.Delete(name + ".xml");
+		}
+	}
 }
