@@ -33,17 +33,17 @@ namespace SharedContent
 			FileStream s = File.Open(filename + ".xml", FileMode.Open, FileAccess.Read);
 			XmlSerializer xs = new XmlSerializer(typeof(Level));
 			XmlReader r = XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-			Level a;
+			Level level;
 			try
 			{
-				a = (Level)xs.Deserialize(r);
+				level = (Level)xs.Deserialize(r);
 			}
 			finally
 			{
 				s.Close();
 			}
 			
-			foreach(Layer l in a.layers)
+			foreach(Layer l in level.layers)
 			{
 				foreach(Item i in l.items)
 				{
@@ -51,7 +51,7 @@ namespace SharedContent
 				}
 			}
 			
-			return a;
+			return level;
 		}
 
 		/// <summary>
